@@ -1,0 +1,104 @@
+using UnityEngine;
+using System;
+
+public class BonusTestSlotomaniaPromo : BonusTest
+{
+    private const string BUNDLE_IDENTIFIER_ANDROID = "air.com.telrania.slotomania";
+    private const string BUNDLE_IDENTIFIER_IOS = "slotomania";
+    private const string INSTALLED_SAVE_KEY = "Ads.SlotomaniaInstalled";
+    private const string END_DATE_SAVE_KEY = "Ads.SlotomaniaToasterEndDate";
+    private const string LAST_SHOWN_DATE_SAVE_KEY = "Ads.SlotomaniaToasterLastShownDate";
+    
+    public static string BundleIdentifier 
+    { 
+        get 
+        {
+            // Every platform other than Android, including editor and desktop, gets the iOS
+            // identifier.
+            if (Platforms.platform == Platform.AndroidPlatform)
+            {
+                return BUNDLE_IDENTIFIER_ANDROID;
+            }
+            else
+            {
+                return BUNDLE_IDENTIFIER_IOS;
+            }
+        } 
+    }
+    
+    private bool m_app_installed = false;
+    private DateTime m_end_date = new DateTime();
+    private DateTime m_last_shown_date = DateTime.MinValue;
+    
+    #region BonusTest
+    
+    public override int Weight { get { return ABVariables.get_toast_priority_value("Slotomania"); } set {} }
+    
+    protected override void Awake()
+    {
+        Duration = ABVariables.get_toast_duration("Slotomania");
+        m_app_installed = PlayerPrefs.GetInt(INSTALLED_SAVE_KEY, 0) == 1;
+        m_last_shown_date = TimeUtility.get_date_from_key(LAST_SHOWN_DATE_SAVE_KEY, DateTime.MinValue);
+        m_end_date = TimeUtility.get_date_from_key(END_DATE_SAVE_KEY, DateTime.MaxValue);
+    }
+    
+    public override bool conditions_are_met()
+    {
+        if (!ABVariables.get_toast_enabled("Slotomania"))
+        {
+            return false;
+        }
+        
+        // Once detected, the install flag is persisted, so the promo never shows again on this
+        // device even if the app is later removed.
+        if (m_app_installed)
+        {
+            return false;
+        }
+        else
+        {
+            if (MarketUtilities.is_application_installed(BundleIdentifier))
+            {
+                m_app_installed = true;
+                PlayerPrefs.SetInt(INSTALLED_SAVE_KEY, 1);
+                return false;
+            }
+        }
+        
+        if (m_end_date < DateTime.UtcNow)
+        {
+            return false;
+        }
+        
+        if (MonoBehaviourSingleton<Progression>.Instance.CurrentLevel < ABVariables.get_toast_min_level("Slotomania"))
+        {
+            return false;
+        }
+        
+        // The cooldown is measured in minutes against UTC; with no saved date the span from
+        // MinValue is huge and passes.
+        TimeSpan time_span = DateTime.UtcNow.Subtract(m_last_shown_date);
+        if (time_span.TotalMinutes < ABVariables.CROSS_PROMO_TOAST_COOLDOWN)
+        {
+            return false;
+        }
+        
+        return true;
+    }
+    
+    public override void bonus_shown()
+    {
+        // Save out the end date if this is the first time we're showing the toaster.
+        // We don't want it to pile up on the next day.
+        if (ABVariables.get_toast_total_days("Slotomania") > 0 && !TimeUtility.has_date_with_key(END_DATE_SAVE_KEY))
+        {
+            TimeUtility.save_date_with_key(END_DATE_SAVE_KEY, DateTime.UtcNow.Add(new TimeSpan(ABVariables.get_toast_total_days("Slotomania"), 0, 0, 0)));
+        }
+
+        // Save out the last shown date
+        m_last_shown_date = DateTime.UtcNow;
+        TimeUtility.save_date_with_key(LAST_SHOWN_DATE_SAVE_KEY, m_last_shown_date);
+    }
+    
+    #endregion
+}
