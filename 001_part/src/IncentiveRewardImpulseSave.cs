@@ -7,8 +7,8 @@ public class IncentiveRewardImpulseSave : IncentiveReward
 	public static event Action<string, string> on_no_ad_dialog_event;  
 
    	/// <summary>
-   	/// Created with new, so this instance is separate from any copy set up in a scene and its
-   	/// serialized dialog id is not set.
+   	/// Created with new, so this instance is separate from any copy set up in a scene; its dialog id
+   	/// is given where the field is declared.
    	/// </summary>
    	private static IncentiveRewardImpulseSave s_instance = null;
     public static IncentiveRewardImpulseSave Instance
@@ -158,5 +158,5 @@ public class IncentiveRewardImpulseSave : IncentiveReward
 	#endregion
 
 	[SerializeField]
-	private ResourceID m_impulse_save_dialog_resource_id;
+	private ResourceID m_impulse_save_dialog_resource_id = new ResourceID("Dialogs/ImpulseSaveNoAdDialog");
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Diagnostics;
 using System.Collections.Generic;
+using Debug = UnityEngine.Debug;
 
 /// <summary>
 /// Per-level reward tables for coins, XP and premium currency, indexed by reward level. The static

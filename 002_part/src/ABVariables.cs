@@ -423,6 +423,20 @@ public class ABVariables
 	public static readonly ABVariableArrayInt DOZER_DOLLAR_EARN_PUZZLE_PIRATE_MAP_00_GHOST_SHIP = new ABVariableArrayInt("Purchasing", "Purchasing.Dollars.Puzzle.PirateMap.Ghostship");
 	public static readonly ABVariableArrayInt DOZER_DOLLAR_EARN_PUZZLE_PIRATE_MAP_00_SKULL = new ABVariableArrayInt ("Purchasing", "Purchasing.Dollars.Puzzle.PirateMap.Skull");
 	public static readonly ABVariableArrayInt DOZER_DOLLAR_EARN_PUZZLE_PIRATE_MAP_00_TAVERN = new ABVariableArrayInt ("Purchasing", "Purchasing.Dollars.Puzzle.PirateMap.Tavern");
+
+	/// <summary>
+	/// The Dozer dollars a puzzle earns per reward level, from its "Purchasing.Dollars.Puzzle.<id>"
+	/// variable. A puzzle with no table earns no Dozer dollars: one level of 0.
+	/// </summary>
+	public static int[] get_puzzle_dozer_dollar_earnings(string puzzle_id)
+	{
+		ABVariableArrayInt variable = find("Purchasing.Dollars.Puzzle." + puzzle_id) as ABVariableArrayInt;
+		if (variable == null || variable.Value.Length == 0)
+		{
+			return new int[1];
+		}
+		return variable.Value;
+	}
 	
 	/// <summary>
 	/// Dozer Dollar amount per notification
@@ -485,6 +499,81 @@ public class ABVariables
 
 	public static readonly ABVariableBool SHOP_LAYOUT_ENABLED = new ABVariableBool("Global", "ShopLayoutExperimentEnabled", false);
 	public static readonly ABVariableString SHOP_SALE_TEXT = new ABVariableString("Purchasing", "Shop.SaleText");
+
+	/// <summary>
+	/// A shop value by currency ("PrimaryCurrency", "PremiumCurrency"), tier ("Tier1") and field
+	/// ("ProductID", "SaleProductID", "Value", "SaleValue"): the SHOP_* variable while SHOP_PRICES_ENABLED,
+	/// else the *_DEFAULT constant, and the variable where there is no constant.
+	/// </summary>
+	public static string get_shop_value_string(string currency, string tier, string field)
+	{
+		string default_value = get_shop_default_value(currency, tier, field) as string;
+		return SHOP_PRICES_ENABLED.Value || default_value == null ? get_string(get_shop_variable_name(currency, tier, field)) : default_value;
+	}
+
+	public static int get_shop_value_int(string currency, string tier, string field)
+	{
+		object default_value = get_shop_default_value(currency, tier, field);
+		return SHOP_PRICES_ENABLED.Value || default_value == null ? get_int(get_shop_variable_name(currency, tier, field)) : (int) default_value;
+	}
+
+	/// <summary>
+	/// ("PrimaryCurrency", "Tier1", "SaleProductID") names SHOP_PRIMARY_CURRENCY_TIER_1_SALE_PRODUCT_ID,
+	/// "Shop.PrimaryCurrencyTier1Sale.ProductId".
+	/// </summary>
+	private static string get_shop_variable_name(string currency, string tier, string field)
+	{
+		string sale = field.StartsWith("Sale") ? "Sale" : string.Empty;
+		string setting = field.EndsWith("ProductID") ? "ProductId" : "Value";
+		return "Shop." + currency + tier + sale + "." + setting;
+	}
+
+	private static object get_shop_default_value(string currency, string tier, string field)
+	{
+		switch (currency + "." + tier + "." + field) {
+		case "PrimaryCurrency.Tier1.ProductID":
+			return PRIMARY_CURRENCY_TIER_1_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier1.SaleProductID":
+			return PRIMARY_CURRENCY_TIER_1_SALE_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier2.ProductID":
+			return PRIMARY_CURRENCY_TIER_2_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier2.SaleProductID":
+			return PRIMARY_CURRENCY_TIER_2_SALE_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier3.ProductID":
+			return PRIMARY_CURRENCY_TIER_3_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier3.SaleProductID":
+			return PRIMARY_CURRENCY_TIER_3_SALE_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier4.ProductID":
+			return PRIMARY_CURRENCY_TIER_4_PRODUCT_ID_DEFAULT;
+		case "PrimaryCurrency.Tier4.SaleProductID":
+			return PRIMARY_CURRENCY_TIER_4_SALE_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier1.ProductID":
+			return PREMIUM_CURRENCY_TIER_1_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier1.SaleProductID":
+			return PREMIUM_CURRENCY_TIER_1_SALE_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier1.Value":
+			return PREMIUM_CURRENCY_TIER_1_VALUE_DEFAULT;
+		case "PremiumCurrency.Tier1.SaleValue":
+			return PREMIUM_CURRENCY_TIER_1_SALE_VALUE_DEFAULT;
+		case "PremiumCurrency.Tier2.ProductID":
+			return PREMIUM_CURRENCY_TIER_2_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier2.SaleProductID":
+			return PREMIUM_CURRENCY_TIER_2_SALE_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier2.Value":
+			return PREMIUM_CURRENCY_TIER_2_VALUE_DEFAULT;
+		case "PremiumCurrency.Tier2.SaleValue":
+			return PREMIUM_CURRENCY_TIER_2_SALE_VALUE_DEFAULT;
+		case "PremiumCurrency.Tier3.ProductID":
+			return PREMIUM_CURRENCY_TIER_3_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier3.SaleProductID":
+			return PREMIUM_CURRENCY_TIER_3_SALE_PRODUCT_ID_DEFAULT;
+		case "PremiumCurrency.Tier3.Value":
+			return PREMIUM_CURRENCY_TIER_3_VALUE_DEFAULT;
+		case "PremiumCurrency.Tier3.SaleValue":
+			return PREMIUM_CURRENCY_TIER_3_SALE_VALUE_DEFAULT;
+		}
+		return null;
+	}
 
 	/// <summary>
 	/// Sale
@@ -638,6 +727,147 @@ public class ABVariables
 	static readonly ABVariableString CROSS_PROMO_ATTRIBUTION_URL_T2R = new ABVariableString("Toast", "Messages.T2R.Attribution.Url", CROSS_PROMO_TAPS_2_RICHES_URL_DEFAULT);
 	static readonly ABVariableString CROSS_PROMO_ATTRIBUTION_URL_CAESAR_SLOT = new ABVariableString("Toast", "Messages.CaesarSlot.Attribution.Url", CROSS_PROMO_CAESAR_SLOT_URL_DEFAULT);
 	static readonly ABVariableString CROSS_PROMO_ATTRIBUTION_URL_SLOTOMANIA = new ABVariableString("Toast", "Messages.Slotomania.Attribution.Url", CROSS_PROMO_SLOTOMANIA_URL_DEFAULT);
+
+	/// <summary>
+	/// Cross-promo toast settings by app key, as get_cross_promo_url takes them. A key with no toast
+	/// variables, such as "GummyDrop", gets the type's default.
+	/// </summary>
+	public static bool get_toast_enabled(string app_key)
+	{
+		switch (app_key) {
+		case SLOTOMANIA_KEY:
+			return TOAST_SLOTOMANIA_ENABLED.Value;
+		case CAESAR_SLOT_KEY:
+			return TOAST_CAESAR_SLOT_ENABLED.Value;
+		case PRIZE_CLAW_TWO_KEY:
+			return TOAST_PC2_ENABLED.Value;
+		case COIN_DOZER_VANILLA_KEY:
+			return TOAST_CDV_ENABLED.Value;
+		case COIN_DOZER_JACKPOT_KEY:
+			return TOAST_CDJ_ENABLED.Value;
+		case COIN_DOZER_PIRATES_KEY:
+			return TOAST_CDP_ENABLED.Value;
+		case COIN_DOZER_HAUNTED_KEY:
+			return TOAST_CDH_ENABLED.Value;
+		case BOA_KEY:
+			return TOAST_BOA_ENABLED.Value;
+		case TAP_2_RICHES_KEY:
+			return TOAST_T2R_ENABLED.Value;
+		}
+		return false;
+	}
+
+	public static int get_toast_priority_value(string app_key)
+	{
+		switch (app_key) {
+		case SLOTOMANIA_KEY:
+			return TOAST_SLOTOMANIA_PRIORITY_VALUE.Value;
+		case CAESAR_SLOT_KEY:
+			return TOAST_CAESAR_SLOT_PRIORITY_VALUE.Value;
+		case PRIZE_CLAW_TWO_KEY:
+			return TOAST_PC2_PRIORITY_VALUE.Value;
+		case COIN_DOZER_VANILLA_KEY:
+			return TOAST_CDV_PRIORITY_VALUE.Value;
+		case COIN_DOZER_JACKPOT_KEY:
+			return TOAST_CDJ_PRIORITY_VALUE.Value;
+		case COIN_DOZER_PIRATES_KEY:
+			return TOAST_CDP_PRIORITY_VALUE.Value;
+		case COIN_DOZER_HAUNTED_KEY:
+			return TOAST_CDH_PRIORITY_VALUE.Value;
+		case BOA_KEY:
+			return TOAST_BOA_PRIORITY_VALUE.Value;
+		case TAP_2_RICHES_KEY:
+			return TOAST_T2R_PRIORITY_VALUE.Value;
+		}
+		return 0;
+	}
+
+	public static float get_toast_duration(string app_key)
+	{
+		switch (app_key) {
+		case SLOTOMANIA_KEY:
+			return TOAST_SLOTOMANIA_DURATION.Value;
+		case CAESAR_SLOT_KEY:
+			return TOAST_CAESAR_SLOT_DURATION.Value;
+		case PRIZE_CLAW_TWO_KEY:
+			return TOAST_PC2_DURATION.Value;
+		case COIN_DOZER_VANILLA_KEY:
+			return TOAST_CDV_DURATION.Value;
+		case COIN_DOZER_JACKPOT_KEY:
+			return TOAST_CDJ_DURATION.Value;
+		case COIN_DOZER_PIRATES_KEY:
+			return TOAST_CDP_DURATION.Value;
+		case COIN_DOZER_HAUNTED_KEY:
+			return TOAST_CDH_DURATION.Value;
+		case BOA_KEY:
+			return TOAST_BOA_DURATION.Value;
+		case TAP_2_RICHES_KEY:
+			return TOAST_T2R_DURATION.Value;
+		}
+		return 0f;
+	}
+
+	public static int get_toast_min_level(string app_key)
+	{
+		switch (app_key) {
+		case SLOTOMANIA_KEY:
+			return TOAST_SLOTOMANIA_MIN_LEVEL.Value;
+		case CAESAR_SLOT_KEY:
+			return TOAST_CAESAR_SLOT_MIN_LEVEL.Value;
+		case PRIZE_CLAW_TWO_KEY:
+			return TOAST_PC2_MIN_LEVEL.Value;
+		case COIN_DOZER_VANILLA_KEY:
+			return TOAST_CDV_MIN_LEVEL.Value;
+		case COIN_DOZER_JACKPOT_KEY:
+			return TOAST_CDJ_MIN_LEVEL.Value;
+		case COIN_DOZER_PIRATES_KEY:
+			return TOAST_CDP_MIN_LEVEL.Value;
+		case COIN_DOZER_HAUNTED_KEY:
+			return TOAST_CDH_MIN_LEVEL.Value;
+		case BOA_KEY:
+			return TOAST_BOA_MIN_LEVEL.Value;
+		case TAP_2_RICHES_KEY:
+			return TOAST_T2R_MIN_LEVEL.Value;
+		}
+		return 0;
+	}
+
+	public static int get_toast_total_days(string app_key)
+	{
+		switch (app_key) {
+		case SLOTOMANIA_KEY:
+			return TOAST_SLOTOMANIA_TOTAL_DAYS.Value;
+		case CAESAR_SLOT_KEY:
+			return TOAST_CAESAR_SLOT_TOTAL_DAYS.Value;
+		case PRIZE_CLAW_TWO_KEY:
+			return TOAST_PC2_TOTAL_DAYS.Value;
+		case COIN_DOZER_VANILLA_KEY:
+			return TOAST_CDV_TOTAL_DAYS.Value;
+		case COIN_DOZER_JACKPOT_KEY:
+			return TOAST_CDJ_TOTAL_DAYS.Value;
+		case COIN_DOZER_PIRATES_KEY:
+			return TOAST_CDP_TOTAL_DAYS.Value;
+		case COIN_DOZER_HAUNTED_KEY:
+			return TOAST_CDH_TOTAL_DAYS.Value;
+		case BOA_KEY:
+			return TOAST_BOA_TOTAL_DAYS.Value;
+		case TAP_2_RICHES_KEY:
+			return TOAST_T2R_TOTAL_DAYS.Value;
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// TOAST_GLOBAL_CROSS_PROMO_COOLDOWN is in seconds; the callers compare it with TotalMinutes, so this
+	/// gives it in minutes.
+	/// </summary>
+	public static float CROSS_PROMO_TOAST_COOLDOWN
+	{
+		get
+		{
+			return TOAST_GLOBAL_CROSS_PROMO_COOLDOWN.Value / 60f;
+		}
+	}
 	
 	/// <summary>
 	/// Prize Area / Prize Line

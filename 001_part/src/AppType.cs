@@ -1,0 +1,4 @@
+public enum AppType
+{
+	PrizeClawTwo
+}

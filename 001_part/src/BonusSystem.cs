@@ -1,0 +1,46 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// At start and then every TOAST_GLOBAL_COOLDOWN seconds, shows the slide-in button of the met
+/// BonusTest with the greatest weight, for that test's duration.
+/// </summary>
+public class BonusSystem : MonoBehaviour
+{
+	public int Version { get; set; }
+
+	private void Awake()
+	{
+		StartCoroutine(run_bonus_tests());
+	}
+
+	private IEnumerator run_bonus_tests()
+	{
+		while (true)
+		{
+			BonusTest best_test = null;
+			foreach (BonusTest bonus_test in FindObjectsOfType<BonusTest>())
+			{
+				if (bonus_test.conditions_are_met() && (best_test == null || bonus_test.Weight > best_test.Weight))
+				{
+					best_test = bonus_test;
+				}
+			}
+			if (best_test != null)
+			{
+				StartCoroutine(show_bonus(best_test));
+			}
+			yield return new WaitForSeconds(ABVariables.TOAST_GLOBAL_COOLDOWN.Value);
+		}
+	}
+
+	private IEnumerator show_bonus(BonusTest bonus_test)
+	{
+		BonusItemSlideInButtonsManager buttons = MonoBehaviourSingleton<BonusItemSlideInButtonsManager>.Instance;
+		string identifier = bonus_test.GetComponent<BonusItemSlideInButton>().Identifier;
+		buttons.show_bonus_button(identifier, MachineProxy.CurrentMachine.get_premium_item(identifier));
+		bonus_test.bonus_shown();
+		yield return new WaitForSeconds(bonus_test.Duration);
+		buttons.hide_all_bonus_buttons_immediate();
+	}
+}

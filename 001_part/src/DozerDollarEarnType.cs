@@ -1,0 +1,6 @@
+public enum DozerDollarEarnType
+{
+	Debug,
+	InAppPurchase,
+	Reward
+}

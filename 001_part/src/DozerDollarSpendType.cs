@@ -1,0 +1,5 @@
+public enum DozerDollarSpendType
+{
+	Debug,
+	PremiumItem
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// The game's side of the app store.
+/// </summary>
+public class IAPManager
+{
+	private static IAPManager s_instance = null;
+
+	public static IAPManager Instance
+	{
+		get
+		{
+			if (s_instance == null)
+			{
+				s_instance = new IAPManager();
+			}
+			return s_instance;
+		}
+	}
+
+	public bool Initialized { get; private set; }
+
+	public void init()
+	{
+		Initialized = true;
+	}
+
+	/// <summary>
+	/// Null while the store does not know the offer.
+	/// </summary>
+	public IAPOffer get_offer_by_name(string offer_name)
+	{
+		string price = AppStore.get_price(offer_name);
+		return price != null ? new IAPOffer(offer_name, price) : null;
+	}
+
+	/// <summary>
+	/// Returns the offer the store completed, or null.
+	/// </summary>
+	public string purchase(List<string> offer_names)
+	{
+		return AppStore.purchase(offer_names);
+	}
+}

@@ -1,0 +1,7 @@
+public enum IncentiveRewardType
+{
+	Coins,
+	DozerDollars,
+	ImpulseSave,
+	ImpulseSpawn
+}

@@ -1,0 +1,4 @@
+public class NamedValueInt
+{
+	public int Value { get; set; }
+}

@@ -1,0 +1,4 @@
+public class NamedValueString
+{
+	public string Value { get; set; }
+}

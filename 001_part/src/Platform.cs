@@ -1,0 +1,7 @@
+public enum Platform
+{
+	IPhonePlatform,
+	IPadPlatform,
+	AndroidPlatform,
+	OtherPlatform
+}

@@ -1,0 +1,6 @@
+public enum PlayerResourceChangeSource
+{
+	Debug,
+	IAP,
+	Reward
+}

@@ -1,0 +1,10 @@
+public enum ShopProductType
+{
+	PrimaryCurrencyOne,
+	PrimaryCurrencyTwo,
+	PrimaryCurrencyThree,
+	PrimaryCurrencyFour,
+	PremiumCurrencyOne,
+	PremiumCurrencyTwo,
+	PremiumCurrencyThree
+}

@@ -1,0 +1,19 @@
+/// <summary>
+/// One instance of a plain class, made on first use.
+/// </summary>
+public class Singleton<T> where T : class, new()
+{
+	private static T s_instance = null;
+
+	public static T Instance
+	{
+		get
+		{
+			if (s_instance == null)
+			{
+				s_instance = new T();
+			}
+			return s_instance;
+		}
+	}
+}

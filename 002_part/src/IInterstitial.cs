@@ -1,0 +1,17 @@
+/// <summary>
+/// An ad SDK that shows full-screen interstitials.
+/// </summary>
+public interface IInterstitial
+{
+	void show(string placement_alias, string placement_id);
+
+	void cache(string placement_alias, string placement_id);
+
+	bool has_cached(string placement_id);
+
+	void on_pause();
+
+	void on_unpause();
+
+	void on_quit();
+}

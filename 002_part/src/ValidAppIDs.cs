@@ -1,0 +1,5 @@
+public enum ValidAppIDs
+{
+	PlayhavenID,
+	PlayhavenSecret
+}

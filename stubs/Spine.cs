@@ -1,0 +1,4 @@
+// Stand-in for the Spine animation runtime: only its namespace, which ItemTypeMysteryBox names.
+namespace Spine
+{
+}
