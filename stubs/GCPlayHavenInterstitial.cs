@@ -31,8 +31,10 @@ public static class GCPlayHavenInterstitial
 
 	public static void show_interstitial(string placement_alias, string placement_id)
 	{
-		report("interstitialDisplayed", placement_alias);
-		report("interstitialDismissed", placement_alias);
+		if (report("interstitialDisplayed", placement_alias))
+		{
+			report("interstitialDismissed", placement_alias);
+		}
 	}
 
 	public static void unpaused()
@@ -52,14 +54,15 @@ public static class GCPlayHavenInterstitial
 		s_callback_handler = null;
 	}
 
-	private static void report(string message, string placement_alias)
+	private static bool report(string message, string placement_alias)
 	{
 		GameObject handler = s_initialized ? GameObject.Find(s_callback_handler) : null;
 		if (handler == null)
 		{
 			Debug.Log("GCPlayHavenInterstitial: not initialized, " + placement_alias + " not shown");
-			return;
+			return false;
 		}
 		handler.SendMessage(message, "{\"PROVIDER_NAME\":\"PlayHaven\",\"PLACEMENT_ALIAS\":\"" + placement_alias + "\"}", SendMessageOptions.DontRequireReceiver);
+		return true;
 	}
 }

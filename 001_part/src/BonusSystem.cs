@@ -7,7 +7,20 @@ using System.Collections;
 /// </summary>
 public class BonusSystem : MonoBehaviour
 {
-	public int Version { get; set; }
+	private int m_version = 1;
+
+	public int Version
+	{
+		get
+		{
+			return m_version;
+		}
+		set
+		{
+			m_version = value;
+			Debug.Log("BonusSystem: version " + m_version);
+		}
+	}
 
 	private void Awake()
 	{

@@ -197,7 +197,7 @@ public class AdSystemCore : MonoBehaviour
 	{
 		AdWrapperBase ad_sdk = AdSystemConfig.AdSDKs[m_banner_index];
 		ad_sdk.create_platform_banner(new Hashtable { { "GC_PLACEMENT_ID", m_banner_placement }, { "GC_POSITION", BannerPosition } });
-		Debug.Log("AdSystemCore: banner " + m_banner_placement + " from " + ad_sdk.get_identity());
+		Debug.Log("AdSystemCore: banner from " + ad_sdk.get_identity());
 	}
 
 	private IEnumerator cycle_banners()
