@@ -11,8 +11,12 @@ public class ToastBase : MonoBehaviour
 
 	protected float m_remaining_wait = 0f;
 
+	/// <summary>
+	/// A new show restarts the wait of one still on screen.
+	/// </summary>
 	protected void play_tweens()
 	{
+		StopAllCoroutines();
 		Debug.Log(name + " shown");
 		on_show_tweens_finished();
 	}

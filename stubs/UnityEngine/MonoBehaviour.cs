@@ -23,5 +23,10 @@ namespace UnityEngine
 		{
 			Engine.s_coroutines.Remove(coroutine);
 		}
+
+		public void StopAllCoroutines()
+		{
+			Engine.s_coroutines.RemoveAll(x => x.m_owner == this);
+		}
 	}
 }
