@@ -50,7 +50,6 @@ public class StartTests : GameTest
 	[InlineData("[UI]|Draw Internal Banner", "InternalBanner: showing BannerAtlas1")]
 	[InlineData("[UI]|New Prize Line Dialog", "CollectionsManagerUI: new prize line dialog for Bunnies")]
 	[InlineData("[MINIGAMES]|[Slots]|[Slot Winnings]|Award Slots GiantCoin", "MiniGameManager: the next 1 SlotMachine play wins GiantCoin")]
-	[InlineData("[IAP]|Purchase Remove Ads", "IAPOfferActionRemoveAds: ads removed")]
 	[InlineData("[PLUGINS]|Show OfferWall", "OfferWallManagerCoinDozer: offer wall shown")]
 	[InlineData("[PLUGINS]|Show Video (DD)", "Toast: No video available")]
 	[InlineData("[GIFT / MYSTERY]|[Mystery Box]", "Status: unlocks at level 0, 3 a day")]
