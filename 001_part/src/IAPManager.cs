@@ -4,22 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// The game's side of the app store.
 /// </summary>
-public class IAPManager
+public class IAPManager : Singleton<IAPManager>
 {
-	private static IAPManager s_instance = null;
-
-	public static IAPManager Instance
-	{
-		get
-		{
-			if (s_instance == null)
-			{
-				s_instance = new IAPManager();
-			}
-			return s_instance;
-		}
-	}
-
 	public bool Initialized { get; private set; }
 
 	public void init()

@@ -3,7 +3,7 @@ using UnityEngine;
 public static class Platforms
 {
 	/// <summary>
-	/// The device this runs on, from the build's platform; an iPad is told apart by its device.
+	/// The device this runs on, from the build's platform.
 	/// </summary>
 	public static Platform platform { get; set; } = Application.platform == RuntimePlatform.Android ? Platform.AndroidPlatform : Application.platform == RuntimePlatform.IPhonePlayer ? Platform.IPhonePlatform : Platform.OtherPlatform;
 
