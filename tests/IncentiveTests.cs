@@ -144,21 +144,18 @@ public class IncentiveTests : GameTest
 	}
 
 	[Theory]
-	[InlineData(Platform.AndroidPlatform, true, "AndroidPlugin")]
-	[InlineData(Platform.IPhonePlatform, false, "iPhoneFreePlugin")]
-	[InlineData(Platform.IPadPlatform, false, "iPadFreePlugin")]
-	[InlineData(Platform.IPhonePlatform, true, null)]
-	[InlineData(Platform.IPadPlatform, true, null)]
-	[InlineData(Platform.OtherPlatform, false, null)]
-	public void the_plugin_starter_starts_its_platforms_free_plugin_then_destroys_itself(Platform platform, bool is_pro, string started_plugin)
+	[InlineData(Platform.AndroidPlatform, true, true)]
+	[InlineData(Platform.IPhonePlatform, false, true)]
+	[InlineData(Platform.IPadPlatform, false, true)]
+	[InlineData(Platform.IPhonePlatform, true, false)]
+	[InlineData(Platform.IPadPlatform, true, false)]
+	[InlineData(Platform.OtherPlatform, false, false)]
+	public void the_start_starts_the_platforms_free_ad_system_plugin_and_the_starter_destroys_itself(Platform platform, bool is_pro, bool ad_system_started)
 	{
 		Platforms.platform = platform;
 		CoinDozerPlatforms.IsPro = is_pro;
-		UnityEngine.Object.Instantiate(Resources.Load("PerPlatformPluginStarter") as GameObject);
+		start();
 		Assert.Null(UnityEngine.Object.FindObjectOfType<PerPlatformPluginStarter>());
-		foreach (string plugin in new[] { "AndroidPlugin", "iPhoneFreePlugin", "iPadFreePlugin", "iPhoneProPlugin", "iPadProPlugin" })
-		{
-			Assert.Equal(plugin == started_plugin, GameObject.Find(plugin) != null);
-		}
+		Assert.Equal(ad_system_started, GameObject.Find(AdSystem.AD_SYSTEM_MANAGER_NAME) != null);
 	}
 }

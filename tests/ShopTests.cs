@@ -50,6 +50,22 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
+	public void with_price_testing_on_a_tier_with_no_product_id_has_no_price_and_the_start_goes_on()
+	{
+		ABService.set_value("Purchasing.Shop.PriceABTestingEnabled", "true");
+		ABService.set_value("Purchasing.Shop.PrimaryCurrencyTier2.ProductId", "coins.two");
+		ABService.set_value("Purchasing.Shop.PrimaryCurrencyTier2Sale.ProductId", "coins.two.sale");
+		ABService.set_value("Purchasing.Shop.PrimaryCurrencyTier2Sale.Value", "2500");
+		start();
+		Assert.Equal(string.Empty, named_value("Shop.PrimaryCurrency.Tier1.Price"));
+		Assert.NotNull(PopupList);
+
+		AppStore.pay_next_purchase("coins.two.sale");
+		Object.FindObjectOfType<ShopProductPrimaryCurrencyTwo>().on_attempt_purchase();
+		Assert.Equal(2500, Coins);
+	}
+
+	[Fact]
 	public void a_dozer_dollar_pack_adds_its_value_in_dozer_dollars()
 	{
 		start();

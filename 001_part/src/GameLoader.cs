@@ -14,7 +14,7 @@ public class GameLoader : MonoBehaviour
 		IAPManager.Instance.init();
 		MachineProxy.CurrentMachine = Instantiate(Resources.Load("Machines/Classic") as GameObject).GetComponent<Machine>();
 		Instantiate(Resources.Load("Toast") as GameObject);
-		new GameObject(AdSystem.AD_SYSTEM_MANAGER_NAME).AddComponent<AdSystem>();
+		Instantiate(Resources.Load("PerPlatformPluginStarter") as GameObject);
 		gameObject.AddComponent<IncentiveManager>();
 
 		BonusItemSlideInButtonsManager bonus_item_slide_in_buttons = MonoBehaviourSingleton<BonusItemSlideInButtonsManager>.Instance;

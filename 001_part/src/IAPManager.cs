@@ -14,11 +14,11 @@ public class IAPManager : Singleton<IAPManager>
 	}
 
 	/// <summary>
-	/// Null while the store does not know the offer.
+	/// Null while the store does not know the offer, as for an offer with no name.
 	/// </summary>
 	public IAPOffer get_offer_by_name(string offer_name)
 	{
-		string price = AppStore.get_price(offer_name);
+		string price = offer_name != null ? AppStore.get_price(offer_name) : null;
 		return price != null ? new IAPOffer(offer_name, price) : null;
 	}
 
