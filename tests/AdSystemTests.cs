@@ -87,7 +87,6 @@ public class AdSystemTests : GameTest
 		AdSystem.show_interstitial("IdleInterstitial");
 		Assert.DoesNotContain("IdleInterstitial", Output);
 
-		AdSystem.IsBusy = false;
 		AdSystem.enable_interstitials();
 		AdSystem.show_interstitial("IdleInterstitial");
 		Assert.Contains("IdleInterstitial not shown", Output);

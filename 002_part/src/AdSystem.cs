@@ -159,15 +159,13 @@ public class AdSystem : MonoBehaviour {
 	}
 
 	public static void show_interstitial( string placement_alias, Dictionary<string, string> additional_data=null ) {
-		// The busy claim comes first, so a request dropped below because interstitials are
-		// disabled still blocks other show requests until the timeout.
-		if ( ad_system_is_busy() ) {
+		// Any outstanding disable_interstitials call blocks full-screen ads. Rewarded ads have no
+		// such check. It comes before the busy claim, so a dropped request blocks no other.
+		if ( Instance.m_interstitials_disabled_ref > 0 ) {
 		  return;
 		}
 
-		// Any outstanding disable_interstitials call blocks full-screen ads. Rewarded ads have no
-		// such check.
-		if ( Instance.m_interstitials_disabled_ref > 0 ) {
+		if ( ad_system_is_busy() ) {
 		  return;
 		}
 		
