@@ -12,7 +12,7 @@ public class RewardTrigger : MonoBehaviour
 	private static DozerDollarManager s_dozer_dollar_manager = null;
 	
 	private static Progression s_progression;
-	private static CoinManager m_coin_manager;
+	private static CoinManager s_coin_manager;
 	
 	[SerializeField]
 	private string m_id;
@@ -72,7 +72,7 @@ public class RewardTrigger : MonoBehaviour
 	{
 		s_dozer_dollar_manager = dozer_dollar_manager;
 		s_progression = progression;
-		m_coin_manager = coin_manager;
+		s_coin_manager = coin_manager;
 	}
 	
 	/// <summary>
@@ -85,7 +85,7 @@ public class RewardTrigger : MonoBehaviour
 		int coin_reward = get_reward(m_coins, reward_level);
 		if (coin_reward > 0)
 		{
-			m_coin_manager.add_coin_to_player(coin_reward, PlayerResourceChangeSource.Reward);
+			s_coin_manager.add_coin_to_player(coin_reward, PlayerResourceChangeSource.Reward);
 			
 		}
 		
