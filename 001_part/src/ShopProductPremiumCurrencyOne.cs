@@ -14,7 +14,7 @@ public class ShopProductPremiumCurrencyOne : ShopProductCurrencyBase
 	{
 		get 
 		{
-			return global::ShopProductType.PremiumCurrencyOne;
+			return ShopProductType.PremiumCurrencyOne;
 		}
 	}
 	

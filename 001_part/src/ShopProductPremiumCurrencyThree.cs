@@ -14,7 +14,7 @@ public class ShopProductPremiumCurrencyThree : ShopProductCurrencyBase
 	{
 		get 
 		{
-			return global::ShopProductType.PremiumCurrencyThree;
+			return ShopProductType.PremiumCurrencyThree;
 		}
 	}
 	

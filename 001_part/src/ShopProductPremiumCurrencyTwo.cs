@@ -14,7 +14,7 @@ public class ShopProductPremiumCurrencyTwo : ShopProductCurrencyBase
 	{
 		get 
 		{
-			return global::ShopProductType.PremiumCurrencyTwo;
+			return ShopProductType.PremiumCurrencyTwo;
 		}
 	}
 	

@@ -92,7 +92,7 @@ public class ShopProductPrimaryCurrencyOne : ShopProductCurrencyBase
       return;
     IAPOffer offerByName = IAPManager.Instance.get_offer_by_name(this.OfferName);
     // Unity's overloaded null check also treats a destroyed offer object as missing.
-    if (!((Object) offerByName != (Object) null))
+    if (offerByName == null)
       return;
     this.m_primary_currency_price.Value = offerByName.Price;
   }

@@ -14,7 +14,7 @@ public class ToastMessage : ToastBase
     this.m_remaining_wait = wait_duration > 0.0 ? wait_duration : this.m_wait_duration;
     this.m_message.text = message;
     // With no sprite name the icon keeps whatever sprite it last showed.
-    if ((Object) this.m_icon != (Object) null && !string.IsNullOrEmpty(sprite_name))
+    if (this.m_icon != null && !string.IsNullOrEmpty(sprite_name))
       this.m_icon.spriteName = sprite_name;
     this.play_tweens();
   }
