@@ -20,11 +20,9 @@ public class ABVariables
 	{
 		get
 		{
-			string lowerCaseString = IMPULSE_SAVE_SYSTEM_TYPE.Value.ToLower();
 			// String.Replace with a null replacement deletes each match, so this removes every
 			// space character.
-			string replace = lowerCaseString.Replace(" ", null);
-			return replace == "dozerdollar";
+			return IMPULSE_SAVE_SYSTEM_TYPE.Value.ToLower().Replace(" ", null) == "dozerdollar";
 		}
 	}
 	/// <summary>
@@ -35,9 +33,7 @@ public class ABVariables
 	{
 		get
 		{
-			string lowerCaseString = IMPULSE_SPAWN_SYSTEM_TYPE.Value.ToLower();
-			string replace = lowerCaseString.Replace(" ", null);
-			return replace == "dozerdollar";
+			return IMPULSE_SPAWN_SYSTEM_TYPE.Value.ToLower().Replace(" ", null) == "dozerdollar";
 		}
 	}
 	
